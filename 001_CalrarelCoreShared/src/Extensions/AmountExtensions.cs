@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 
 namespace Calrarel.CoreShared.Extensions
@@ -54,10 +55,11 @@ namespace Calrarel.CoreShared.Extensions
 
             decimal amount;
 
-            // The first parse uses the current culture. If it fails, the separator is swapped for
-            // the other one and parsing is tried again. This way both "0,95" and "0.95" parse
-            // whichever of the two the culture expects.
-            if (!decimal.TryParse(val, out amount))
+            // The first parse uses the current culture and accepts only digits and its decimal
+            // separator, so a comma is never taken as a group separator. If it fails, the separator
+            // is swapped for the other one and parsing is tried again. This way both "0,95" and
+            // "0.95" parse whichever of the two the culture expects.
+            if (!decimal.TryParse(val, NumberStyles.AllowDecimalPoint, CultureInfo.CurrentCulture, out amount))
             {
                 if (val.Contains(","))
                 {
