@@ -5,6 +5,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AndroidColor = Android.Graphics.Color;
 
+[assembly: ExportRenderer(typeof(CustomEditor), typeof(Calrarel.Droid.Renderers.CustomEditorRenderer))]
+
 namespace Calrarel.Droid.Renderers
 {
     /// <summary>
