@@ -5,8 +5,12 @@ using Xunit;
 
 namespace Calrarel.Tests
 {
-    public class AmountTests
+    public class AmountTests : IDisposable
     {
+        private readonly CultureInfo machineCulture = CultureInfo.CurrentCulture;
+
+        public void Dispose() => CultureInfo.CurrentCulture = machineCulture;
+
         // The machine's own culture, and one whose decimal separator is a comma.
         public static TheoryData<string> Cultures => new TheoryData<string> { CultureInfo.CurrentCulture.Name, "uk-UA" };
 

@@ -78,7 +78,7 @@ namespace Calrarel.Tests
         [Fact]
         public void CustomDataTableRowsAreRead()
         {
-            var json = @"{""response"":{""step"":""3"",""customData"":{""data"":{""invoice"":""42"",""tbody"":[[""Вода"",""2"",""1.5"",""3""],[""Газ""]]}}}}";
+            var json = @"{""response"":{""step"":""3"",""customData"":{""data"":{""invoice"":""42"",""tbody"":[[""Вода"",2,1.5,3],[""Газ""]]}}}}";
 
             var rows = JsonConvert.DeserializeObject<BillSecondValidationResponse2Vm>(json).Reponse.CustomData.Data.Values;
 
