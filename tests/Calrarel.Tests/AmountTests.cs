@@ -11,8 +11,8 @@ namespace Calrarel.Tests
 
         public void Dispose() => CultureInfo.CurrentCulture = machineCulture;
 
-        // The machine's own culture, and one whose decimal separator is a comma.
-        public static TheoryData<string> Cultures => new TheoryData<string> { CultureInfo.CurrentCulture.Name, "uk-UA" };
+        // A culture whose decimal separator is a dot, and one whose decimal separator is a comma.
+        public static TheoryData<string> Cultures => new TheoryData<string> { "en-US", "uk-UA" };
 
         [Theory]
         [MemberData(nameof(Cultures))]

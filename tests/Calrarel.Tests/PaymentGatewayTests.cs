@@ -4,6 +4,7 @@ using Calrarel.CoreShared.ServicesResponseVm;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
 using Xunit;
@@ -76,14 +77,20 @@ namespace Calrarel.Tests
         }
 
         [Fact]
-        public void CustomDataTableRowsAreRead()
+        public void CustomDataTableRowsAreReadInACommaDecimalCulture()
         {
-            var json = @"{""response"":{""step"":""3"",""customData"":{""data"":{""invoice"":""42"",""tbody"":[[""Вода"",2,1.5,3],[""Газ""]]}}}}";
+            var machineCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("uk-UA");
+            var json = @"{""response"":{""step"":""3"",""customData"":{""data"":{""invoice"":""42"",
+                ""tbody"":[[""Вода"",2,1.5,3],[""Газ""],[""Світло"",""1.5"",""2.40"",""3.60""]]}}}}";
 
-            var rows = JsonConvert.DeserializeObject<BillSecondValidationResponse2Vm>(json).Reponse.CustomData.Data.Values;
+            List<CustomDataData> rows;
+            try { rows = JsonConvert.DeserializeObject<BillSecondValidationResponse2Vm>(json).Reponse.CustomData.Data.Values; }
+            finally { CultureInfo.CurrentCulture = machineCulture; }
 
             Assert.Equal(("Вода", 2f, 1.5f, 3f), (rows[0].Name, rows[0].Quantity, rows[0].Tariff, rows[0].Summ));
             Assert.Equal(("Газ", 0f, 0f, 0f), (rows[1].Name, rows[1].Quantity, rows[1].Tariff, rows[1].Summ));
+            Assert.Equal(("Світло", 1.5f, 2.4f, 3.6f), (rows[2].Name, rows[2].Quantity, rows[2].Tariff, rows[2].Summ));
         }
 
         [Fact]

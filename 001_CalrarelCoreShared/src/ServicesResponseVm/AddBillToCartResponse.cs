@@ -77,7 +77,7 @@ namespace Calrarel.CoreShared.ServicesResponseVm
             get {
                 // Enum.TryParse is case-sensitive here and also accepts numeric strings. Null or
                 // unknown statuses map to Other.
-                if (Enum.TryParse<IPayResponseStatus>(Status, out var statusCode))
+                if (Enum.TryParse<IPayResponseStatus>(Status, out var statusCode) && Enum.IsDefined(typeof(IPayResponseStatus), statusCode))
                 {
                     return statusCode;
                 }

@@ -1,5 +1,7 @@
 using Newtonsoft.Json;
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace Calrarel.CoreShared.ServicesResponseVm
@@ -117,13 +119,11 @@ namespace Calrarel.CoreShared.ServicesResponseVm
         {
             // A null first cell throws here.
             Name = values?.Count >= 1 ? values[0].ToString() : null;
-            // Quantity must be an integer string, so "1.5" throws. Parsing uses the current
-            // culture, so the decimal separator depends on it.
-            Quantity = values?.Count >= 2 ? int.Parse(values[1].ToString()) : 0;
-            // Parsing uses the current culture, so "1.5" may fail or misparse under a
-            // comma-decimal culture.
-            Tariff = values?.Count >= 3 ? float.Parse(values[2].ToString()) : 0;
-            Summ = values?.Count >= 4 ? float.Parse(values[3].ToString()) : 0;
+            // Numbers and number strings are read with the gateway's dot decimals, whatever the
+            // phone's culture.
+            Quantity = values?.Count >= 2 ? Convert.ToSingle(values[1], CultureInfo.InvariantCulture) : 0;
+            Tariff = values?.Count >= 3 ? Convert.ToSingle(values[2], CultureInfo.InvariantCulture) : 0;
+            Summ = values?.Count >= 4 ? Convert.ToSingle(values[3], CultureInfo.InvariantCulture) : 0;
         }
         public string Name { get; set; }
         public float Quantity { get; set; }

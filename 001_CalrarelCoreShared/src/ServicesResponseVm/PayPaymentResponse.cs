@@ -70,7 +70,7 @@ namespace Calrarel.CoreShared.ServicesResponseVm
         /// Enum.TryParse accepts names and numbers, so "5" or "Success" map to Success. Any other
         /// value, including null, falls back to Other.
         /// </summary>
-        public IPayResponseStatus StatusDetail=>Enum.TryParse<IPayResponseStatus>(Status, out var result) ? result : IPayResponseStatus.Other;
+        public IPayResponseStatus StatusDetail=>Enum.TryParse<IPayResponseStatus>(Status, out var result) && Enum.IsDefined(typeof(IPayResponseStatus), result) ? result : IPayResponseStatus.Other;
 
         public string StatusMessage
         {
