@@ -44,7 +44,7 @@ namespace Calrarel.CoreShared.Extensions
                 return decimal.Zero;
             }
 
-            var val = value.ToString().Replace(" ", "").Trim();
+            var val = value.Replace(" ", "").Trim();
 
             // Any character other than a digit, '.' or ',' gives zero instead of throwing. A minus
             // sign is one of these, so negative amounts come back as zero.

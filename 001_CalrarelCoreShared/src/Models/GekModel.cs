@@ -1,3 +1,4 @@
+using Calrarel.CoreShared.Constants;
 using Calrarel.CoreShared.Extensions;
 using Calrarel.CoreShared.ViewModels;
 using Calrarel.CoreShared.ViewModels.Redmine;
@@ -66,13 +67,13 @@ namespace Calrarel.CoreShared.Models
 
         Created = issue.CreatedOn.Value,
         ProjectId = issue.Project.Id,
-        Rating = issue.GetCustomFieldValue<int?>("Оцінка"),
+        Rating = issue.GetCustomFieldValue<int?>(RedmineCustomFields.Rating),
 
         Address = new UserFlatModel
         {
-          SectionNum = issue.GetCustomFieldValue<string>("Сектор"),
-          HouseNum = issue.GetCustomFieldValue<string>("Будинок"),
-          FlatNumber = issue.GetCustomFieldValue<string>("Квартира"),
+          SectionNum = issue.GetCustomFieldValue<string>(RedmineCustomFields.Section),
+          HouseNum = issue.GetCustomFieldValue<string>(RedmineCustomFields.House),
+          FlatNumber = issue.GetCustomFieldValue<string>(RedmineCustomFields.Flat),
         },
         Comments = issue.Journals?
         .Where(x => !string.IsNullOrEmpty(x.Notes) || x.Details?.Count > 0 && x.Details.Any(y => y.Name == "status_id"))
